@@ -127,6 +127,7 @@ namespace Student
             axWindowsMediaPlayer1.URL = "";
             axWindowsMediaPlayer1.close();
             axWindowsMediaPlayer1.currentPlaylist.clear();
+            mediainfo = null;
             lblName.Text = "";
             lblDuration.Text = "00:00:00 / 00:00:00";
         }
@@ -199,9 +200,10 @@ namespace Student
                 lblDuration.Text = axWindowsMediaPlayer1.Ctlcontrols.currentPositionString + " / " + mediainfo.durationString;
                 // Duration and position are seconds cut to whole numbers, e.g. 125.7 s gives a
                 // Maximum of 125.
+                set_by_the_timer = true;
                 trackBar1.Maximum = (int)mediainfo.duration;
                 trackBar1.Value = (int)axWindowsMediaPlayer1.Ctlcontrols.currentPosition;
-                set_by_the_timer = true;
+                set_by_the_timer = false;
             }
             else
             {
@@ -232,13 +234,12 @@ namespace Student
 
         private void trackBar1_ValueChanged(object sender, EventArgs e)
         {
-            // Only changes made while the flag is clear move the playback position, and the flag
-            // is cleared after every change.
+            // Only the user's changes move the playback position: the flag is up only while
+            // timer2 itself sets the trackbar.
             if (!set_by_the_timer)
             {
                 axWindowsMediaPlayer1.Ctlcontrols.currentPosition = trackBar1.Value;
             }
-            set_by_the_timer = false;
         }
 
         public void Play()
@@ -349,6 +350,7 @@ namespace Student
             axWindowsMediaPlayer1.URL = "";
             axWindowsMediaPlayer1.close();
             axWindowsMediaPlayer1.currentPlaylist.clear();
+            mediainfo = null;
             lblName.Text = "";
             lblDuration.Text = "00:00:00 / 00:00:00";
         }

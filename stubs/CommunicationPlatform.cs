@@ -75,8 +75,9 @@ namespace CommunicationPlatform
         /// <summary>Carries out one of the teacher's commands on the connected student.</summary>
         public void Command(string line)
         {
-            var parts = line.Trim().Split(new[] { ' ' }, 3);
-            string rest = line.Trim().Substring(parts[0].Length).Trim();
+            line = line.Trim();
+            var parts = line.Split(new[] { ' ' }, 3);
+            string rest = line.Substring(parts[0].Length).Trim();
             switch (parts[0])
             {
                 case "message": student.InComingMessage(rest); break;

@@ -9,6 +9,9 @@ namespace Student
             if (disposing && (components != null))
             {
                 components.Dispose();
+                pen.Dispose();
+                br.Dispose();
+                gr.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -35,7 +35,7 @@ namespace Student
         
         private void colorChanged()
         {
-            pen = new Pen(new SolidBrush(ColorScheme.EdgeColor), 2);
+            pen = new Pen(ColorScheme.EdgeColor, 2);
             br = new SolidBrush(ColorScheme.BackColorDark);
             gr = CreateGraphics();
 
@@ -79,8 +79,8 @@ namespace Student
 
         private void PlayClicked()
         {
-                this.insert();
-                textBox2.Text = "";
+                if (this.insert())
+                    textBox2.Text = "";
         }
         private void OnBeforeOpenCombo()
         {
@@ -103,9 +103,9 @@ namespace Student
         /// <summary>
         /// Sends only when the combo text equals a partner's Name. Matching is by display name, and
         /// with equal names the last one in the list wins. With no match the first partner is
-        /// selected and nothing is sent on this call.
+        /// selected, if there is one, and nothing is sent on this call. Returns whether it sent.
         /// </summary>
-        private void insert()
+        private bool insert()
         {
             var partners = CommunicationPlatform.Client.Server.ListAllowedMessagingPartners(((MainForm)Parent).GetID());
             bool hasMessagingPartner = false;
@@ -120,8 +120,9 @@ namespace Student
             }
             if (!hasMessagingPartner)
             {
-                betterCombo1.ButtonText = partners[0].Name;
-                return;
+                if (partners.Count > 0)
+                    betterCombo1.ButtonText = partners[0].Name;
+                return false;
             }
             var text = textBox2.Text;
             // Enter's newline is already in the box when KeyUp fires, so trailing CR and LF are
@@ -129,14 +130,15 @@ namespace Student
             text = text.TrimEnd('\n','\r');
             LogWriter.Instance.WriteToLog("Send message to: " + Partner.Key);
             CommunicationPlatform.Client.Server.SendMessageTo(((MainForm)this.Parent).GetID(), Partner.Key, text);
+            return true;
         }
 
         private void textBox2_Click(object sender, EventArgs e)
         {
             
             var partners = CommunicationPlatform.Client.Server.ListAllowedMessagingPartners(((MainForm)Parent).GetID());
-            // An empty selection gets the first partner so the next send has a target.
-            if (betterCombo1.ButtonText == "")
+            // An empty selection gets the first partner, if there is one, so the next send has a target.
+            if (betterCombo1.ButtonText == "" && partners.Count > 0)
                 betterCombo1.ButtonText = partners[0].Name;
             textBox2.SelectAll();
             timer1.Stop();
@@ -171,9 +173,8 @@ namespace Student
         {
             if (e.KeyCode == System.Windows.Forms.Keys.Return)
             {
-                    insert();
-
-                textBox2.Clear();
+                if (insert())
+                    textBox2.Clear();
             }
         }
     }

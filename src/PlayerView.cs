@@ -65,7 +65,7 @@ namespace Student
 
         private void colorChanged()
         {
-            pen = new Pen(new SolidBrush(ColorScheme.EdgeColor), 2);
+            pen = new Pen(ColorScheme.EdgeColor, 2);
             br = new SolidBrush(ColorScheme.BackColorDark);
             this.BackColor = ColorScheme.BackColorLight;
             

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -52,15 +53,35 @@ namespace Student.Tests
         }
 
         [Fact]
-        public void WithoutAPartnerTheFirstIsPickedAndNothingSent()
+        public void WithoutAPartnerTheFirstIsPickedAndNothingSentOrLost()
         {
-            Input.Text = "lost";
+            Input.Text = "kept";
             Assert.Equal("", Output(() => Raise(Send, "OnClick", EventArgs.Empty)));
             Assert.Equal("Teacher", Combo.ButtonText);
+            Assert.Equal("kept", Input.Text);
+            Combo.ButtonText = "Nobody";
+            Assert.Equal("", Output(() => Raise(Input, "OnKeyUp", new KeyEventArgs(Keys.Return))));
+            Assert.Equal("kept", Input.Text);
 
             Combo.ButtonText = "";
             Raise(Input, "OnClick", EventArgs.Empty);
             Assert.Equal("Teacher", Combo.ButtonText);
+
+            var file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "partners.txt");
+            var partners = File.ReadAllText(file);
+            File.WriteAllText(file, "");
+            try
+            {
+                Combo.ButtonText = "";
+                Raise(Input, "OnClick", EventArgs.Empty);
+                Assert.Equal("", Output(() => Raise(Send, "OnClick", EventArgs.Empty)));
+                Assert.Equal("", Combo.ButtonText);
+                Assert.Equal("kept", Input.Text);
+            }
+            finally
+            {
+                File.WriteAllText(file, partners);
+            }
         }
 
         [Fact]

@@ -330,7 +330,7 @@ namespace Student
             {
                 // The low 16 bits of WParam hold the virtual key code. Returning false lets the
                 // key go on to its target, so the filter only watches.
-                if (((int)(IntPtr)m.WParam & 0xFFFF) == 27 && !locked)//27 = escape, and escape should work in videos
+                if (((int)m.WParam & 0xFFFF) == (int)Keys.Escape && !locked)//escape should work in videos
                 {
                     axWindowsMediaPlayer1.fullScreen = false;
                 }

@@ -21,7 +21,7 @@ namespace Student
             this.textBox1.BorderStyle = BorderStyle.FixedSingle;
             this.textBox2.BorderStyle = BorderStyle.FixedSingle;
     
-            betterButton1.OnClicked = PlayClicked;
+            betterButton1.OnClicked = SendClicked;
 
 
             betterButton1.ButtonText = Strings.Send;
@@ -77,7 +77,7 @@ namespace Student
             }
         }
 
-        private void PlayClicked()
+        private void SendClicked()
         {
                 if (this.insert())
                     textBox2.Text = "";
